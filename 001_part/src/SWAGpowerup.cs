@@ -1,0 +1,63 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable] 
+
+public class SWAGpowerup : MonoBehaviour
+{
+    public object holdPosition;
+
+    public SWAGpowerup()
+    {
+    }
+
+    public void Start()
+    {
+    }
+
+    public void Update()
+    {
+        // Compares by value, so only the string "yes" holds the object up.
+        if (Equals(holdPosition, "yes"))
+        {
+            int num;
+            Vector3 position;
+            // Below 3.9 the y is snapped to 4.
+            if (!(this.transform.position.y >= 3.9f))
+            {
+                num = 4;
+                position = this.transform.position;
+                float y;
+                position.y = (y = (float)num);
+                Vector3 position2;
+                this.transform.position = (position2 = position);
+            }
+            if (!(this.transform.position.y >= 4.1f))
+            {
+                num = 4;
+                position = this.transform.position;
+                float y;
+                position.y = (y = (float)num);
+                Vector3 position2;
+                this.transform.position = (position2 = position);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Coroutine: for 5 seconds gravity is off and height is held, then gravity and the hold are
+    /// released; start it with StartCoroutine.
+    /// </summary>
+    public IEnumerator ActivatePowerup()
+    {
+        ((Rigidbody)this.GetComponent(typeof(Rigidbody))).useGravity = false;
+        holdPosition = "yes";
+        yield return new WaitForSeconds(5);
+        ((Rigidbody)this.GetComponent(typeof(Rigidbody))).useGravity = true;
+        holdPosition = "no";
+    }
+
+    public void Main()
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Holds no behaviour yet; every method is empty.
+/// </summary>
+[Serializable]
+public class UnlockMainScreenLevel : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public UnlockMainScreenLevel()
+	{
+	}
+}
