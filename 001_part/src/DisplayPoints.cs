@@ -3,17 +3,9 @@ using UnityEngine;
 
 [System.Serializable] 
 
-public class DisplayPoints : MonoBehaviour
+public partial class DisplayPoints : MonoBehaviour
 {
     public DisplayPoints()
-    {
-    }
-
-    public void Start()
-    {
-    }
-
-    public void Update()
     {
     }
 

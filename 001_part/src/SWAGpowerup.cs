@@ -22,7 +22,7 @@ public class SWAGpowerup : MonoBehaviour
         {
             int num;
             Vector3 position;
-            // Below 3.9 the y is snapped to 4.
+            // Below 3.9 or above 4.1 the y is snapped to 4.
             if (!(this.transform.position.y >= 3.9f))
             {
                 num = 4;
@@ -32,7 +32,7 @@ public class SWAGpowerup : MonoBehaviour
                 Vector3 position2;
                 this.transform.position = (position2 = position);
             }
-            if (!(this.transform.position.y >= 4.1f))
+            if (!(this.transform.position.y <= 4.1f))
             {
                 num = 4;
                 position = this.transform.position;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-public class DisplayPoints : MonoBehaviour {
+public partial class DisplayPoints : MonoBehaviour {
 
     public Text mytext;
     public Text gemsCount;

@@ -63,7 +63,7 @@ public class LoadSetSettings : MonoBehaviour {
 
 
         //ColorSettings
-        if (PlayerPrefs.GetInt("ColorAdjOn") == 1)
+        if (PlayerPrefs.GetInt("EffectsOn") == 1)
         {
 
             EffectOff.GetComponent<Image>().color = colorBasic;
@@ -76,7 +76,7 @@ public class LoadSetSettings : MonoBehaviour {
         }
 
 
-        if(PlayerPrefs.GetInt("EffectsOn") == 1)
+        if(PlayerPrefs.GetInt("ColorAdjOn") == 1)
         {
             ColorAdjOn.GetComponent<Image>().color = colorSet;
             ColorAdjOff.GetComponent<Image>().color = colorBasic;
