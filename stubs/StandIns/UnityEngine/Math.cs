@@ -23,7 +23,7 @@ namespace UnityEngine
 
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 
-        public override string ToString() => Text.Of(x, y);
+        public override string ToString() => Formatting.Of(x, y);
     }
 
     public struct Vector3
@@ -63,7 +63,7 @@ namespace UnityEngine
 
         public override bool Equals(object other) => other is Vector3 v && x == v.x && y == v.y && z == v.z;
         public override int GetHashCode() => HashCode.Combine(x, y, z);
-        public override string ToString() => Text.Of(x, y, z);
+        public override string ToString() => Formatting.Of(x, y, z);
 
         internal N.Vector3 Num => new N.Vector3(x, y, z);
         internal static Vector3 From(N.Vector3 v) => new Vector3(v.X, v.Y, v.Z);
@@ -81,7 +81,7 @@ namespace UnityEngine
 
         public static implicit operator Vector4(Vector3 v) => new Vector4(v.x, v.y, v.z, 0);
 
-        public override string ToString() => Text.Of(x, y, z, w);
+        public override string ToString() => Formatting.Of(x, y, z, w);
     }
 
     public struct Quaternion
@@ -126,7 +126,7 @@ namespace UnityEngine
 
         public static Vector3 operator *(Quaternion q, Vector3 v) => Vector3.From(N.Vector3.Transform(v.Num, q.Num));
 
-        public override string ToString() => Text.Of(x, y, z, w);
+        public override string ToString() => Formatting.Of(x, y, z, w);
     }
 
     /// <summary>
@@ -248,7 +248,7 @@ namespace UnityEngine
 
         public static Color white => new Color(1, 1, 1);
 
-        public override string ToString() => "RGBA" + Text.Of(r, g, b, a);
+        public override string ToString() => "RGBA" + Formatting.Of(r, g, b, a);
     }
 
     public struct Bounds
@@ -260,7 +260,7 @@ namespace UnityEngine
 
     public enum Space { World, Self }
 
-    static class Text
+    static class Formatting
     {
         public static string Of(params float[] parts) =>
             "(" + string.Join(", ", Array.ConvertAll(parts, p => p.ToString("0.00", CultureInfo.InvariantCulture))) + ")";

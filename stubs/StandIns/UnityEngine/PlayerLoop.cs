@@ -70,7 +70,7 @@ namespace UnityEngine
 
             CallAll(behaviours, "Update");
             foreach (var c in coroutines.ToArray())
-                if (c.frame < Time.frameCount && c.wakeAt <= time)
+                if (c.frame < Time.frameCount && c.wakeAt <= time + 1E-6)
                 {
                     coroutines.Remove(c);
                     Resume(c.owner, c.routine);
@@ -233,7 +233,7 @@ namespace UnityEngine
         static void EndOfFrame()
         {
             foreach (var d in doomed.ToArray())
-                if (d.at <= time)
+                if (d.at <= time + 1E-6)
                 {
                     doomed.Remove(d);
                     DestroyNow(d.target);
