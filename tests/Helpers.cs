@@ -19,6 +19,7 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         PlayerLoop.Reset();
+        Application.systemLanguage = SystemLanguage.English;
         PlayGamesPlatform.instance = null;
         GlobalPoints.CrossGlobal = 0;
         foreach (string name in new[] { "m_StoreController", "m_StoreExtensionProvider" })

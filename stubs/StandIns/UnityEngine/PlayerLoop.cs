@@ -139,6 +139,7 @@ namespace UnityEngine
             AudioListener.volume = 1;
             QualitySettings.antiAliasing = 0;
             Application.systemLanguage = Application.MachineLanguage();
+            Application.isEditor = false;
             SceneManagement.SceneManager.active = SceneManagement.SceneManager.first;
             Social.Active = null;
             Facebook.Unity.FB.Reset();
