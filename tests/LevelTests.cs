@@ -71,15 +71,15 @@ public class LevelTests : GameTest
         var client = (NativeClient)PlayGamesPlatform.instance.client;
         GameObject portal = Portal<ExitLevelPortal>();
         PlayerPrefs.SetInt("WantedItemCount0", 1);
-        PlayerPrefs.SetInt("LevelCounterNum", 2);
+        PlayerPrefs.SetInt("LevelCounterNum", 1);
         PlayerPrefs.SetInt("GemsAlltime", 7);
         PlayerPrefs.SetInt("CoinsAlltime", 90);
         PlayerPrefs.SetInt("ShareToFacebookNextOld", 4);
         PlayerLoop.Collide(Player(), portal);
         Assert.Equal("Story", Scene);
-        Assert.Equal(new[] { "ACHIEVEMENT_LEVEL_1_ID", "ACHIEVEMENT_LEVEL_2_ID", "ACHIEVEMENT_LEVEL_3_ID", "ACHIEVEMENT_STORY_START_ID" }, client.unlocked);
-        Assert.Equal((4L, 7L, 90L), (client.bestScores["LEADERBOARD_HIGHEST_LEVEL_ID"], client.bestScores["LEADERBOARD_GEMS_ID"], client.bestScores["LEADERBOARD_COINS_ID"]));
-        Assert.Equal((4, 1, 0, 5, 7, 90), (Pref("HighestLevelReached"), Pref("AchievementLevel3Done"), Pref("AchievementLevel4Done"),
+        Assert.Equal(new[] { "ACHIEVEMENT_LEVEL_1_ID", "ACHIEVEMENT_LEVEL_2_ID", "ACHIEVEMENT_STORY_START_ID" }, client.unlocked);
+        Assert.Equal((3L, 7L, 90L), (client.bestScores["LEADERBOARD_HIGHEST_LEVEL_ID"], client.bestScores["LEADERBOARD_GEMS_ID"], client.bestScores["LEADERBOARD_COINS_ID"]));
+        Assert.Equal((3, 1, 0, 5, 7, 90), (Pref("HighestLevelReached"), Pref("AchievementLevel2Done"), Pref("AchievementLevel3Done"),
             Pref("ShareToFacebookNext"), Pref("GemsLastTimeReported"), Pref("CoinsLastTimeReported")));
 
         PlayerPrefs.SetInt("StoryItemNum", 9);

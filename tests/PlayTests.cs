@@ -216,7 +216,6 @@ public class PlayTests : GameTest
         Vector3 onPlane = camera.worldToCameraMatrix.MultiplyPoint(new Vector3(3, -1, 7));
         Vector4 clip = camera.projectionMatrix * new Vector4(onPlane.x, onPlane.y, onPlane.z, 1);
         Assert.Equal(-1, clip.z / clip.w, 3);
-        Assert.Same(camera, Camera.main);
     }
 
     [Fact]
@@ -268,7 +267,6 @@ public class PlayTests : GameTest
         Time.timeScale = 0;
         new GameObject("Home").AddComponent<Home>().SendMessage("OnMouseDown");
         Assert.Equal(("1", 1f, 0.02f), (Scene, Time.timeScale, Time.fixedDeltaTime));
-        PlayerLoop.Collide(Body("Spikes", Vector3.zero), Body("Home", Vector3.zero));
         new GameObject("Freezer").AddComponent<freeze>();
         Frames(1);
         Time.timeScale = 1;

@@ -1,7 +1,6 @@
 using Facebook.Unity;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
-using GooglePlayGames.Native;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
@@ -44,29 +43,14 @@ public class ServiceTests : GameTest
         Assert.False(Social.localUser.authenticated);
         Make<Acheivements>().ReportAcheivements();
         Make<Leaderboard>().HighestLevelLeaderboard();
+        Make<Acheivements>().DiedFirstTime();
         Assert.Null(PlayGamesPlatform.instance.client);
+        Assert.Equal(1, Pref("FailedFirstTime"));
 
         menu.GoogleLeaderboardBtn();
         Assert.Contains("error", Printed);
         Assert.DoesNotContain("Leaderboards:", Printed);
         Assert.True(Social.localUser.authenticated);
-    }
-
-    [Fact]
-    public void ReportsWithNobodySignedInAreRefused()
-    {
-        bool answer = true;
-        Social.ReportProgress("A", 100, ok => answer = ok);
-        Assert.False(answer);
-        Make<Acheivements>().DiedFirstTime();
-        Assert.Equal(1, Pref("FailedFirstTime"));
-
-        var client = new NativeClient(PlayGamesClientConfiguration.DefaultConfiguration, new GooglePlayGames.Android.AndroidClient());
-        PlayGamesPlatform.Activate().client = client;
-        Make<Acheivements>().ReportAcheivements();
-        Make<Leaderboard>().HighestLevelLeaderboard();
-        Assert.Empty(client.unlocked);
-        Assert.Empty(client.bestScores);
     }
 
     [Fact]

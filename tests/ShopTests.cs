@@ -128,7 +128,7 @@ public class ShopTests : GameTest
     [Fact]
     public void PowerupsAreBrowsedBoughtCountedAndChosen()
     {
-        PlayerPrefs.SetInt("Points", 60);
+        PlayerPrefs.SetInt("Points", 100);
         var shop = Make<NextPowerup>();
         shop.BuyDialog.SetActive(false);
         shop.ErrorDialog.SetActive(false);
@@ -140,12 +140,11 @@ public class ShopTests : GameTest
         Press(shop, "CheckCoins");
         Assert.True(shop.BuyDialog.activeSelf);
         Press(shop, "PopupBuy");
+        Press(shop, "PopupBuy");
         Press(shop, "NextCharacter");
         Press(shop, "PopupBuy");
-        Assert.Equal((10, 1, 1), (Pref("Points"), Pref("ShieldPowerupCount"), Pref("SlowmoPowerupCount")));
-        Assert.Equal("1", counts.Count1.GetComponent<Text>().text);
-        Assert.Equal("0", counts.Count3.GetComponent<Text>().text);
-        PlayerPrefs.SetInt("Points", 25);
+        Assert.Equal((25, 2, 1), (Pref("Points"), Pref("ShieldPowerupCount"), Pref("SlowmoPowerupCount")));
+        Assert.Equal(("2", "1", "0"), (counts.Count1.GetComponent<Text>().text, counts.Count2.GetComponent<Text>().text, counts.Count3.GetComponent<Text>().text));
         Press(shop, "CheckCoins");
         Assert.True(shop.ErrorDialog.activeSelf);
 
