@@ -172,7 +172,11 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(string sceneName) => Load(new Scene { name = sceneName, buildIndex = -1 });
 
-        public static void LoadScene(int sceneBuildIndex) => Load(new Scene { name = sceneBuildIndex.ToString(), buildIndex = sceneBuildIndex });
+        /// <summary>
+        /// A scene loaded by name has no known index; asking for the active scene's index reloads it.
+        /// </summary>
+        public static void LoadScene(int sceneBuildIndex) =>
+            Load(sceneBuildIndex == active.buildIndex ? active : new Scene { name = sceneBuildIndex.ToString(), buildIndex = sceneBuildIndex });
 
         static void Load(Scene scene)
         {
