@@ -41,10 +41,13 @@ public abstract class GameTest : IDisposable
     /// A new object holding the component, with every unset object field filled as the
     /// inspector would: UI objects (with a Text and an Image), components and named assets.
     /// </summary>
-    protected static T Make<T>(string name = null, string tag = "Untagged") where T : Component
+    protected static T Make<T>(string name = null, string tag = "Untagged") where T : Component =>
+        (T)Make(typeof(T), name, tag);
+
+    protected static Component Make(Type type, string name = null, string tag = "Untagged")
     {
-        var component = new GameObject(name ?? typeof(T).Name) { tag = tag }.AddComponent<T>();
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+        var component = new GameObject(name ?? type.Name) { tag = tag }.AddComponent(type);
+        foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (f.GetValue(component) != null || !typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType))
                 continue;

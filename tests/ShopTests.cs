@@ -16,9 +16,6 @@ public class ShopTests : GameTest
         (typeof(ChangeHair2), "HairNum", "PlayerHairPrice", "PlayerOwnsHair", "PlayerHair", new[] { 0, 30, 110, 300, 420, 700, 920 }),
     };
 
-    static Component Open(Type page) => (Component)typeof(GameTest).GetMethod(nameof(Make), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-        .MakeGenericMethod(page).Invoke(null, new object[] { null, "Untagged" });
-
     static void Press(Component page, string button)
     {
         PlayerLoop.Send(page.gameObject, button);
@@ -29,7 +26,7 @@ public class ShopTests : GameTest
     public void BuyingAnOutfitTakesItsPriceMarksItOwnedAndWearsIt()
     {
         PlayerPrefs.SetInt("Points", 1000);
-        var shop = (ChangeCharacter)Open(typeof(ChangeCharacter));
+        var shop = Make<ChangeCharacter>();
         shop.BuyDialog.SetActive(false);
         Press(shop, "NextCharacter");
         Assert.Equal("Character2", shop.Image.sprite.name);
@@ -51,7 +48,7 @@ public class ShopTests : GameTest
         foreach (var shop in shops)
         {
             PlayerLoop.Reset();
-            Component page = Open(shop.page);
+            Component page = Make(shop.page);
             Field(page, "BuyDialog").SetActive(false);
             Field(page, "ErrorDialog").SetActive(false);
             Frames(1);
@@ -89,7 +86,7 @@ public class ShopTests : GameTest
         Application.systemLanguage = SystemLanguage.German;
         foreach (var shop in shops)
         {
-            Component page = Open(shop.page);
+            Component page = Make(shop.page);
             PlayerPrefs.SetInt(shop.num, 1);
             Frames(1);
             string asked = Field(page, "CostMessage").GetComponent<Text>().text;

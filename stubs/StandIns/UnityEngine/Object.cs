@@ -106,6 +106,15 @@ namespace UnityEngine
         /// </summary>
         public void SendMessage(string methodName, object value = null)
         {
+            if (!Receive(methodName, value))
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
+        /// <summary>
+        /// SendMessage without the complaint when nothing has the method; true when something had.
+        /// </summary>
+        internal bool Receive(string methodName, object value)
+        {
             bool received = false;
             foreach (Component c in components.ToArray())
             {
@@ -115,8 +124,7 @@ namespace UnityEngine
                 received = true;
                 PlayerLoop.Invoke(c, method, method.GetParameters().Length == 0 ? null : new[] { value });
             }
-            if (!received)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            return received;
         }
     }
 

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's physics: rigid bodies that forces and gravity move at each fixed
 // step, colliders, the Collision handed to OnCollisionEnter, and OverlapSphere. There is no
 // collision detection: the player loop hands collisions in. Not Unity's code.
-using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -85,14 +84,8 @@ namespace UnityEngine
         /// <summary>
         /// The colliders of active objects whose position lies within the radius.
         /// </summary>
-        public static Collider[] OverlapSphere(Vector3 position, float radius)
-        {
-            var found = new List<Collider>();
-            foreach (GameObject o in PlayerLoop.objects.Where(o => o.activeInHierarchy))
-                foreach (Collider c in o.components.OfType<Collider>())
-                    if (Vector3.Distance(o.transform.position, position) <= radius)
-                        found.Add(c);
-            return found.ToArray();
-        }
+        public static Collider[] OverlapSphere(Vector3 position, float radius) =>
+            PlayerLoop.objects.Where(o => o.activeInHierarchy && Vector3.Distance(o.transform.position, position) <= radius)
+                .SelectMany(o => o.components.OfType<Collider>()).ToArray();
     }
 }

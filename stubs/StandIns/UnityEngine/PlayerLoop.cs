@@ -90,8 +90,8 @@ namespace UnityEngine
             Collider colliderA = a.GetComponent<Collider>(), colliderB = b.GetComponent<Collider>();
             if (!colliderA || !colliderB)
                 throw new InvalidOperationException((colliderA ? b : a).name + " has no Collider");
-            Deliver(a, new Collision(colliderB));
-            Deliver(b, new Collision(colliderA));
+            a.Receive("OnCollisionEnter", new Collision(colliderB));
+            b.Receive("OnCollisionEnter", new Collision(colliderA));
             EndOfFrame();
         }
 
@@ -159,16 +159,6 @@ namespace UnityEngine
             MethodInfo method = FindMethod(c.GetType(), methodName, false);
             if (method != null && method.GetParameters().Length == 0)
                 Invoke(c, method, null);
-        }
-
-        static void Deliver(GameObject target, Collision collision)
-        {
-            foreach (Component c in target.components.ToArray())
-            {
-                MethodInfo method = FindMethod(c.GetType(), "OnCollisionEnter", true);
-                if (method != null && c)
-                    Invoke(c, method, method.GetParameters().Length == 0 ? null : new object[] { collision });
-            }
         }
 
         internal static MethodInfo FindMethod(Type type, string name, bool withArgument)
