@@ -105,14 +105,14 @@ static class Program
     }
 
     /// <summary>
-    /// NAME.TYPE.MEMBER: a member of an object's component (or its GameObject or Transform);
-    /// TYPE.MEMBER: a static member.
+    /// NAME.TYPE.MEMBER: a member of an object's component (or its GameObject or Transform), each
+    /// further .MEMBER a member of the value before it; TYPE.MEMBER: a static member.
     /// </summary>
     static void Member(string path, out object target, out MemberInfo member)
     {
         string[] parts = path.Split('.');
         Type type;
-        if (parts.Length == 3)
+        if (parts.Length >= 3)
         {
             GameObject go = Find(parts[0]);
             type = parts[1] == "GameObject" ? typeof(GameObject) : ComponentType(parts[1]);
@@ -128,8 +128,16 @@ static class Program
         else
             throw new ArgumentException("'" + path + "' is not NAME.TYPE.MEMBER or TYPE.MEMBER");
         BindingFlags flags = BindingFlags.Public | BindingFlags.FlattenHierarchy | (target == null ? BindingFlags.Static : BindingFlags.Instance);
-        member = (MemberInfo)type.GetField(parts[^1], flags) ?? type.GetProperty(parts[^1], flags)
-            ?? throw new ArgumentException(type.Name + " has no member '" + parts[^1] + "'");
+        for (int i = Math.Min(parts.Length - 1, 2); ; i++)
+        {
+            member = (MemberInfo)type.GetField(parts[i], flags) ?? type.GetProperty(parts[i], flags)
+                ?? throw new ArgumentException(type.Name + " has no member '" + parts[i] + "'");
+            if (i == parts.Length - 1)
+                return;
+            target = member is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)member).GetValue(target);
+            type = target?.GetType() ?? throw new ArgumentException(string.Join(".", parts, 0, i + 1) + " is null");
+            flags = BindingFlags.Public | BindingFlags.FlattenHierarchy | BindingFlags.Instance;
+        }
     }
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);

@@ -3,6 +3,7 @@
 // inverse. Not Unity's code.
 using System;
 using System.Globalization;
+using System.Linq;
 using N = System.Numerics;
 
 namespace UnityEngine
@@ -185,6 +186,16 @@ namespace UnityEngine
         public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b) => new Matrix4x4(a.m * b.m);
 
         internal static Matrix4x4 Scale(Vector3 s) => new Matrix4x4(N.Matrix4x4.CreateScale(s.Num));
+
+        /// <summary>
+        /// The four rows, one a line, their values apart by tabs.
+        /// </summary>
+        public override string ToString()
+        {
+            N.Matrix4x4 a = m;
+            return string.Join("\n", Enumerable.Range(0, 4).Select(r =>
+                string.Join("\t", Enumerable.Range(0, 4).Select(c => a[r, c].ToString("0.00000", CultureInfo.InvariantCulture)))));
+        }
     }
 
     public static class Mathf

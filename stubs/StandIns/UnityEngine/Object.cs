@@ -102,7 +102,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls the method on every component that has it, public or not; a method returning
-        /// IEnumerator runs as a coroutine.
+        /// IEnumerator runs as a coroutine. An object not active in the hierarchy takes no message.
         /// </summary>
         public void SendMessage(string methodName, object value = null)
         {
@@ -115,6 +115,8 @@ namespace UnityEngine
         /// </summary>
         internal bool Receive(string methodName, object value)
         {
+            if (!activeInHierarchy)
+                return false;
             bool received = false;
             foreach (Component c in components.ToArray())
             {

@@ -83,13 +83,16 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A collision between two objects: OnCollisionEnter on both, each told of the other.
+        /// A collision between two objects: OnCollisionEnter on both, each told of the other; none
+        /// while either is not active in the hierarchy.
         /// </summary>
         public static void Collide(GameObject a, GameObject b)
         {
             Collider colliderA = a.GetComponent<Collider>(), colliderB = b.GetComponent<Collider>();
             if (!colliderA || !colliderB)
                 throw new InvalidOperationException((colliderA ? b : a).name + " has no Collider");
+            if (!a.activeInHierarchy || !b.activeInHierarchy)
+                return;
             a.Receive("OnCollisionEnter", new Collision(colliderB));
             b.Receive("OnCollisionEnter", new Collision(colliderA));
             EndOfFrame();
@@ -251,24 +254,40 @@ namespace UnityEngine
             coroutines.RemoveAll(r => r.owner.gameObject == go);
         }
 
+        /// <summary>
+        /// Copies the object and its children; a copied field that refers into the original's
+        /// hierarchy refers to the copy's counterpart, and any other reference stays.
+        /// </summary>
         internal static GameObject Clone(GameObject original, Transform parent)
+        {
+            var counterparts = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
+            GameObject copy = CloneTree(original, parent, counterparts);
+            foreach (var (c, part) in counterparts.Where(p => p.Key is Component && !(p.Key is Transform)))
+            {
+                for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        object value = f.GetValue(c);
+                        f.SetValue(part, value is Object o && counterparts.TryGetValue(o, out Object mine) ? mine : value);
+                    }
+                if (c is Behaviour b)
+                    ((Behaviour)part).enabled = b.enabled;
+            }
+            return copy;
+        }
+
+        static GameObject CloneTree(GameObject original, Transform parent, Dictionary<Object, Object> counterparts)
         {
             var copy = new GameObject(original.name) { tag = original.tag };
             copy.SetActive(original.activeSelf);
             copy.transform.parent = parent;
             copy.transform.localPosition = original.transform.localPosition;
             copy.transform.rotation = original.transform.rotation;
-            foreach (Component c in original.components.Skip(1))
-            {
-                Component part = copy.GetComponent(c.GetType()) ?? copy.AddComponent(c.GetType());
-                for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        f.SetValue(part, f.GetValue(c));
-                if (c is Behaviour b)
-                    ((Behaviour)part).enabled = b.enabled;
-            }
+            counterparts[original] = copy;
+            foreach (Component c in original.components)
+                counterparts[c] = copy.GetComponent(c.GetType()) ?? copy.AddComponent(c.GetType());
             foreach (Transform child in original.transform.children)
-                Clone(child.gameObject, copy.transform);
+                CloneTree(child.gameObject, copy.transform, counterparts);
             return copy;
         }
     }
