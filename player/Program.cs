@@ -47,6 +47,8 @@ static class Program
                 break;
             case "set":
                 Member(Word(1), out object target, out MemberInfo member);
+                if (target != null && target.GetType().IsValueType)
+                    throw new ArgumentException("a " + target.GetType().Name + " is set whole, not member by member");
                 Type memberType = member is FieldInfo f ? f.FieldType : ((PropertyInfo)member).PropertyType;
                 object value = Parse(Word(2), memberType);
                 if (member is FieldInfo field)
