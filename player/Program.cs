@@ -58,7 +58,7 @@ static class Program
                 break;
             case "get":
                 Member(Word(1), out object owner, out MemberInfo read);
-                Console.WriteLine(Word(1) + " = " + Show(read is FieldInfo rf ? rf.GetValue(owner) : ((PropertyInfo)read).GetValue(owner)));
+                Console.WriteLine(Word(1) + " = " + Show(Read(read, owner)));
                 break;
             case "send":
                 PlayerLoop.Send(Find(Word(1)), Word(2));
@@ -136,11 +136,14 @@ static class Program
                 ?? throw new ArgumentException(type.Name + " has no member '" + parts[i] + "'");
             if (i == parts.Length - 1)
                 return;
-            target = member is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)member).GetValue(target);
+            target = Read(member, target);
             type = target?.GetType() ?? throw new ArgumentException(string.Join(".", parts, 0, i + 1) + " is null");
             flags = BindingFlags.Public | BindingFlags.FlattenHierarchy | BindingFlags.Instance;
         }
     }
+
+    static object Read(MemberInfo member, object target) =>
+        member is FieldInfo f ? f.GetValue(target) : ((PropertyInfo)member).GetValue(target);
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 

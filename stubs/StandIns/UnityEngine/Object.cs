@@ -38,7 +38,7 @@ namespace UnityEngine
         {
             if (!(original is GameObject go) || !go)
                 throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject copy = PlayerLoop.Clone(go, null);
+            GameObject copy = PlayerLoop.Clone(go);
             copy.name = go.name + "(Clone)";
             copy.transform.position = position;
             copy.transform.rotation = rotation;

@@ -258,10 +258,10 @@ namespace UnityEngine
         /// Copies the object and its children; a copied field that refers into the original's
         /// hierarchy refers to the copy's counterpart, and any other reference stays.
         /// </summary>
-        internal static GameObject Clone(GameObject original, Transform parent)
+        internal static GameObject Clone(GameObject original)
         {
             var counterparts = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-            GameObject copy = CloneTree(original, parent, counterparts);
+            GameObject copy = CloneTree(original, null, counterparts);
             foreach (var (c, part) in counterparts.Where(p => p.Key is Component && !(p.Key is Transform)))
             {
                 for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
