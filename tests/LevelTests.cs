@@ -43,9 +43,8 @@ public class LevelTests : GameTest
         PlayerLoop.Collide(Player(), portal);
         Assert.Equal(("Story", 1, 1, 2), (Scene, Pref("ShowNextAdNum"), Pref("LevelCounterNum"), Pref("HighestLevelReached")));
         Assert.True(portal.GetComponent<ExitPortal>().LoadingUI.activeSelf);
-        PlayerPrefs.SetInt("HighestLevelReached", 9);
         PlayerLoop.Collide(Body("Rock", Vector3.zero), portal);
-        Assert.Equal((1, 2, 9), (Pref("ShowNextAdNum"), Pref("LevelCounterNum"), Pref("HighestLevelReached")));
+        Assert.Equal((1, 1, 2), (Pref("ShowNextAdNum"), Pref("LevelCounterNum"), Pref("HighestLevelReached")));
     }
 
     [Fact]
@@ -94,6 +93,7 @@ public class LevelTests : GameTest
         PlayGamesPlatform.Activate();
         GameObject portal = Portal<ExitLevelPortal>();
         PlayerPrefs.SetInt("GemsAlltime", 7);
+        PlayerLoop.Collide(Body("Rock", Vector3.zero), portal);
         PlayerLoop.Collide(Player(), portal);
         Assert.Equal((2, 0, 0, 1), (Pref("HighestLevelReached"), Pref("AchievementLevel1Done"), Pref("GemsLastTimeReported"), Pref("ShareToFacebookNext")));
     }

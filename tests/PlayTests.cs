@@ -171,6 +171,8 @@ public class PlayTests : GameTest
         Assert.False(item);
         Assert.True(sound.isPlaying);
         PlayerLoop.Collide(Body("Rock", Vector3.zero), key.gameObject);
+        Assert.Equal(0, Pref("BlueKeyCollected"));
+        PlayerLoop.Collide(Player(), key.gameObject);
         Assert.Equal(1, Pref("BlueKeyCollected"));
 
         PlayerPrefs.SetInt("Points", 10);

@@ -45,7 +45,7 @@ public class ServiceTests : GameTest
         Make<Leaderboard>().HighestLevelLeaderboard();
         Make<Acheivements>().DiedFirstTime();
         Assert.Null(PlayGamesPlatform.instance.client);
-        Assert.Equal(1, Pref("FailedFirstTime"));
+        Assert.Equal(0, Pref("FailedFirstTime"));
 
         menu.GoogleLeaderboardBtn();
         Assert.Contains("error", Printed);

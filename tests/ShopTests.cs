@@ -64,18 +64,18 @@ public class ShopTests : GameTest
             Assert.Equal(shop.prices.Length - 1, Pref(shop.num));
             int top = shop.prices[^1];
 
-            PlayerPrefs.SetInt("Points", top);
+            PlayerPrefs.SetInt("Points", top - 1);
             Press(page, "SetCharacterAction");
             Assert.False(Field(page, "BuyDialog").activeSelf);
             Assert.True(Field(page, "ErrorDialog").activeSelf);
             Assert.Equal("price: " + top, Field<Text>(page, "ErrorCoinsDisplay").text);
 
-            PlayerPrefs.SetInt("Points", top + 1);
+            PlayerPrefs.SetInt("Points", top);
             Press(page, "SetCharacterAction");
             Assert.True(Field(page, "BuyDialog").activeSelf);
             Press(page, "BuyForCoins");
             Press(page, "BuyCharacter");
-            Assert.Equal((1, 1, shop.prices.Length - 1), (Pref("Points"), Pref(shop.owns + (shop.prices.Length - 1)), Pref(shop.wears)));
+            Assert.Equal((0, 1, shop.prices.Length - 1), (Pref("Points"), Pref(shop.owns + (shop.prices.Length - 1)), Pref(shop.wears)));
             Assert.True(Field(page, "SetBtn").activeSelf);
         }
     }
@@ -142,6 +142,7 @@ public class ShopTests : GameTest
         Press(shop, "PopupBuy");
         Assert.Equal((25, 2, 1), (Pref("Points"), Pref("ShieldPowerupCount"), Pref("SlowmoPowerupCount")));
         Assert.Equal(("2", "1", "0"), (counts.Count1.GetComponent<Text>().text, counts.Count2.GetComponent<Text>().text, counts.Count3.GetComponent<Text>().text));
+        PlayerPrefs.SetInt("Points", 24);
         Press(shop, "CheckCoins");
         Assert.True(shop.ErrorDialog.activeSelf);
 

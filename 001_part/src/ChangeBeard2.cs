@@ -144,9 +144,8 @@ public class ChangeBeard2 : MonoBehaviour
 
 	public virtual void SetCharacterAction()
 	{
-		// Strict greater-than: having exactly the price, e.g. 40 coins for a 40 beard, opens the
-		// error dialog.
-		if (PlayerPrefs.GetInt("Points") > PlayerPrefs.GetInt("PlayerBeardPrice"))
+		// Having exactly the price, e.g. 40 coins for a 40 beard, is enough.
+		if (PlayerPrefs.GetInt("Points") >= PlayerPrefs.GetInt("PlayerBeardPrice"))
 		{
 			BuyDialog.active = true;
 			return;

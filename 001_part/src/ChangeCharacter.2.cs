@@ -136,8 +136,8 @@ public class ChangeCharacter : MonoBehaviour
 
 	public virtual void SetCharacterAction()
 	{
-		// Strict greater-than: exactly 400 coins cannot buy a 400 outfit.
-		if (PlayerPrefs.GetInt("Points") > PlayerPrefs.GetInt("PlayerCharacterPrice"))
+		// Exactly 400 coins can buy a 400 outfit.
+		if (PlayerPrefs.GetInt("Points") >= PlayerPrefs.GetInt("PlayerCharacterPrice"))
 		{
 			BuyDialog.active = true;
 			return;

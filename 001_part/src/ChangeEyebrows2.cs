@@ -135,8 +135,8 @@ public class ChangeEyebrows2 : MonoBehaviour
 
 	public virtual void SetCharacterAction()
 	{
-		// Strict greater-than: the balance must exceed the price, not just equal it.
-		if (PlayerPrefs.GetInt("Points") > PlayerPrefs.GetInt("PlayerEyebrowsPrice"))
+		// The balance must reach the price.
+		if (PlayerPrefs.GetInt("Points") >= PlayerPrefs.GetInt("PlayerEyebrowsPrice"))
 		{
 			BuyDialog.active = true;
 			return;

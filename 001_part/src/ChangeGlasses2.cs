@@ -146,9 +146,8 @@ public class ChangeGlasses2 : MonoBehaviour
 	
 	public virtual void SetCharacterAction()
 	{
-		// Strictly greater, so a player with exactly the price, e.g. 40 coins for a 40-coin item,
-		// gets the error dialog.
-		if (PlayerPrefs.GetInt("Points") > PlayerPrefs.GetInt("PlayerGlassesPrice"))
+		// A player with exactly the price, e.g. 40 coins for a 40-coin item, can buy it.
+		if (PlayerPrefs.GetInt("Points") >= PlayerPrefs.GetInt("PlayerGlassesPrice"))
 		{
 			BuyDialog.SetActive(true);
 		}

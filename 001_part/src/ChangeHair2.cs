@@ -127,8 +127,8 @@ public class ChangeHair2 : MonoBehaviour
 	
 	public virtual void SetCharacterAction()
 	{
-		// Requires more coins than the price; equal coins show the error dialog.
-		if (PlayerPrefs.GetInt("Points") > PlayerPrefs.GetInt("PlayerHairPrice"))
+		// Requires at least the price in coins.
+		if (PlayerPrefs.GetInt("Points") >= PlayerPrefs.GetInt("PlayerHairPrice"))
 		{
 			BuyDialog.SetActive(true);
 		}

@@ -18,11 +18,15 @@ public class CollectKeys : MonoBehaviour
     }
 
     /// <summary>
-    /// Any collision with this object marks the blue key collected; Win reads the flag.
+    /// The object named "Player" touching this object marks the blue key collected; Win reads
+    /// the flag.
     /// </summary>
     public void OnCollisionEnter(Collision collision)
     {
-        PlayerPrefs.SetInt("BlueKeyCollected", 1);
+        if (collision.gameObject.name == "Player")
+        {
+            PlayerPrefs.SetInt("BlueKeyCollected", 1);
+        }
     }
 
     public void Main()

@@ -27,8 +27,8 @@ public class ExitPortal : MonoBehaviour
     // If the player collides with the exit portal
     public void OnCollisionEnter(Collision collision)
     {
-        // Only a collider tagged "Player" triggers the loading screen, the ad counter and the
-        // scene change.
+        // Only a collider tagged "Player" triggers the loading screen, the ad counter, the scene
+        // change and the level counters.
         if (collision.collider.tag == "Player")
         {
             // Show the loading screen
@@ -118,19 +118,18 @@ public class ExitPortal : MonoBehaviour
                     Application.LoadLevel("Story");                                                       // load the story scene
                 else
                     Application.LoadLevel(Application.loadedLevel);                                            // else load the next level via normal means
-        }
-        // This runs for every collision, not only the player's, so any object touching the portal
-        // advances the saved level counter. Application.LoadLevel does not stop this method, so
-        // the counter is still written after a load has been requested.
-        PlayerPrefs.SetInt("LevelCounterNum", PlayerPrefs.GetInt("LevelCounterNum") + 1);
-        // The highest level is kept one ahead of the counter. For example, a counter that reaches
-        // 4 stores 5 as the highest level, but only if the saved value is lower, so the highest
-        // level never goes down.
-        if ((PlayerPrefs.GetInt("HighestLevelReached")) < (PlayerPrefs.GetInt("LevelCounterNum") + 1))
-        {
-            PlayerPrefs.SetInt("HighestLevelReached", PlayerPrefs.GetInt("LevelCounterNum") + 1);
-        }
 
+            // Application.LoadLevel does not stop this method, so the counter is still written
+            // after a load has been requested.
+            PlayerPrefs.SetInt("LevelCounterNum", PlayerPrefs.GetInt("LevelCounterNum") + 1);
+            // The highest level is kept one ahead of the counter. For example, a counter that reaches
+            // 4 stores 5 as the highest level, but only if the saved value is lower, so the highest
+            // level never goes down.
+            if ((PlayerPrefs.GetInt("HighestLevelReached")) < (PlayerPrefs.GetInt("LevelCounterNum") + 1))
+            {
+                PlayerPrefs.SetInt("HighestLevelReached", PlayerPrefs.GetInt("LevelCounterNum") + 1);
+            }
+        }
     }
 
 }

@@ -112,8 +112,8 @@ public class NextPowerup : MonoBehaviour
 	
 	public virtual void CheckCoins()
 	{
-		// Strictly more than 25 coins is needed, so exactly 25 shows the error dialog.
-		if (PlayerPrefs.GetInt("Points") > 25)
+		// At least 25 coins are needed.
+		if (PlayerPrefs.GetInt("Points") >= 25)
 			BuyDialog.active = true;
 		else
 			ErrorDialog.active = true;

@@ -36,9 +36,10 @@ public class Acheivements : MonoBehaviour
         if (PlayerPrefs.GetInt("FailedFirstTime") == 0)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_DIED_FIRST_TIME", 100.0f, (bool success) => {
-                // The flag is written only from the callback, so calls made before it runs will
-                // report again.
-                PlayerPrefs.SetInt("FailedFirstTime", 1);
+                // The flag is written only from the callback and only on success, so calls made
+                // before it runs, or after a failed report, will report again.
+                if (success)
+                    PlayerPrefs.SetInt("FailedFirstTime", 1);
             });
         }
     }

@@ -198,105 +198,109 @@ public class ExitLevelPortal : MonoBehaviour {
                     SceneManager.LoadScene(SceneManager.GetActiveScene().name);
                 }
             }
-        }
 
-        // This runs on any collision, not only with the player, so other bodies also advance the
-        // level.
-        PlayerPrefs.SetInt("LevelCounterNum", PlayerPrefs.GetInt("LevelCounterNum") + 1);
+            PlayerPrefs.SetInt("LevelCounterNum", PlayerPrefs.GetInt("LevelCounterNum") + 1);
 
 
 
 
-        //-----------------------------------------------AchievementLevels----------------------------------------------
-        //Level 1
+            //-----------------------------------------------AchievementLevels----------------------------------------------
+            //Level 1
 
-        if (PlayerPrefs.GetInt("LevelCounterNum") > 0 && PlayerPrefs.GetInt("AchievementLevel1Done") == 0 && Social.localUser.authenticated)
-        {
-            Social.ReportProgress("ACHIEVEMENT_LEVEL_1_ID", 100, (bool success) =>
+            if (PlayerPrefs.GetInt("LevelCounterNum") > 0 && PlayerPrefs.GetInt("AchievementLevel1Done") == 0 && Social.localUser.authenticated)
             {
-                // The flag is set whatever the value of success.
-                PlayerPrefs.SetInt("AchievementLevel1Done", 1);
-            });
-        }
-
-
-        //Level 2
-
-        if (PlayerPrefs.GetInt("LevelCounterNum") > 1 && PlayerPrefs.GetInt("AchievementLevel2Done") == 0 && Social.localUser.authenticated)
-        {
-            Social.ReportProgress("ACHIEVEMENT_LEVEL_2_ID", 100, (bool success) =>
-            {
-                PlayerPrefs.SetInt("AchievementLevel2Done", 1);
-            });
-        }
-
-
-        //Level 3
-
-        if (PlayerPrefs.GetInt("LevelCounterNum") > 2 && PlayerPrefs.GetInt("AchievementLevel3Done") == 0 && Social.localUser.authenticated)
-        {
-            Social.ReportProgress("ACHIEVEMENT_LEVEL_3_ID", 100, (bool success) =>
-            {
-                PlayerPrefs.SetInt("AchievementLevel3Done", 1);
-            });
-        }
-
-
-        //Level 4
-
-        if (PlayerPrefs.GetInt("LevelCounterNum") > 3 && PlayerPrefs.GetInt("AchievementLevel4Done") == 0 && Social.localUser.authenticated)
-        {
-            Social.ReportProgress("ACHIEVEMENT_LEVEL_4_ID", 100, (bool success) =>
-            {
-                PlayerPrefs.SetInt("AchievementLevel4Done", 1);
-            });
-        }
-
-
-        //Level 5
-
-        if (PlayerPrefs.GetInt("LevelCounterNum") > 4 && PlayerPrefs.GetInt("AchievementLevel5Done") == 0 && Social.localUser.authenticated)
-        {
-            Social.ReportProgress("ACHIEVEMENT_LEVEL_5_ID", 100, (bool success) =>
-            {
-                PlayerPrefs.SetInt("AchievementLevel5Done", 1);
-            });
-        }
-
-
-        //HighestLevelReached
-        if (PlayerPrefs.GetInt("HighestLevelReached") < PlayerPrefs.GetInt("LevelCounterNum")+1)
-        {
-            PlayerPrefs.SetInt("HighestLevelReached", PlayerPrefs.GetInt("LevelCounterNum") + 1);
-
-            if (Social.localUser.authenticated)
-            {
-                Social.ReportScore(PlayerPrefs.GetInt("HighestLevelReached"), "LEADERBOARD_HIGHEST_LEVEL_ID", (bool success) => {});
+                Social.ReportProgress("ACHIEVEMENT_LEVEL_1_ID", 100, (bool success) =>
+                {
+                    // The flag is set only once the report succeeds.
+                    if (success)
+                        PlayerPrefs.SetInt("AchievementLevel1Done", 1);
+                });
             }
 
-            // Raises the share counter one above the last prompted value so
-            // ShareToFacebookIfHighscore offers sharing next time.
-            PlayerPrefs.SetInt("ShareToFacebookNext", PlayerPrefs.GetInt("ShareToFacebookNextOld") + 1);
+
+            //Level 2
+
+            if (PlayerPrefs.GetInt("LevelCounterNum") > 1 && PlayerPrefs.GetInt("AchievementLevel2Done") == 0 && Social.localUser.authenticated)
+            {
+                Social.ReportProgress("ACHIEVEMENT_LEVEL_2_ID", 100, (bool success) =>
+                {
+                    if (success)
+                        PlayerPrefs.SetInt("AchievementLevel2Done", 1);
+                });
+            }
+
+
+            //Level 3
+
+            if (PlayerPrefs.GetInt("LevelCounterNum") > 2 && PlayerPrefs.GetInt("AchievementLevel3Done") == 0 && Social.localUser.authenticated)
+            {
+                Social.ReportProgress("ACHIEVEMENT_LEVEL_3_ID", 100, (bool success) =>
+                {
+                    if (success)
+                        PlayerPrefs.SetInt("AchievementLevel3Done", 1);
+                });
+            }
+
+
+            //Level 4
+
+            if (PlayerPrefs.GetInt("LevelCounterNum") > 3 && PlayerPrefs.GetInt("AchievementLevel4Done") == 0 && Social.localUser.authenticated)
+            {
+                Social.ReportProgress("ACHIEVEMENT_LEVEL_4_ID", 100, (bool success) =>
+                {
+                    if (success)
+                        PlayerPrefs.SetInt("AchievementLevel4Done", 1);
+                });
+            }
+
+
+            //Level 5
+
+            if (PlayerPrefs.GetInt("LevelCounterNum") > 4 && PlayerPrefs.GetInt("AchievementLevel5Done") == 0 && Social.localUser.authenticated)
+            {
+                Social.ReportProgress("ACHIEVEMENT_LEVEL_5_ID", 100, (bool success) =>
+                {
+                    if (success)
+                        PlayerPrefs.SetInt("AchievementLevel5Done", 1);
+                });
+            }
+
+
+            //HighestLevelReached
+            if (PlayerPrefs.GetInt("HighestLevelReached") < PlayerPrefs.GetInt("LevelCounterNum")+1)
+            {
+                PlayerPrefs.SetInt("HighestLevelReached", PlayerPrefs.GetInt("LevelCounterNum") + 1);
+
+                if (Social.localUser.authenticated)
+                {
+                    Social.ReportScore(PlayerPrefs.GetInt("HighestLevelReached"), "LEADERBOARD_HIGHEST_LEVEL_ID", (bool success) => {});
+                }
+
+                // Raises the share counter one above the last prompted value so
+                // ShareToFacebookIfHighscore offers sharing next time.
+                PlayerPrefs.SetInt("ShareToFacebookNext", PlayerPrefs.GetInt("ShareToFacebookNextOld") + 1);
             
+            }
+
+
+
+            //GemLeaderboard
+            if(PlayerPrefs.GetInt("GemsLastTimeReported") < PlayerPrefs.GetInt("GemsAlltime") && Social.localUser.authenticated)
+            {
+                Social.ReportScore(PlayerPrefs.GetInt("GemsAlltime"), "LEADERBOARD_GEMS_ID", (bool success) => {
+                    if (success)
+                        PlayerPrefs.SetInt("GemsLastTimeReported", PlayerPrefs.GetInt("GemsAlltime"));
+                });
+            }
+
+            //CoinLeaderboard
+            if (PlayerPrefs.GetInt("CoinsLastTimeReported") < PlayerPrefs.GetInt("CoinsAlltime") && Social.localUser.authenticated)
+            {
+                Social.ReportScore(PlayerPrefs.GetInt("CoinsAlltime"), "LEADERBOARD_COINS_ID", (bool success) => {
+                    if (success)
+                        PlayerPrefs.SetInt("CoinsLastTimeReported", PlayerPrefs.GetInt("CoinsAlltime"));
+                });
+            }
         }
-
-
-
-        //GemLeaderboard
-        if(PlayerPrefs.GetInt("GemsLastTimeReported") < PlayerPrefs.GetInt("GemsAlltime") && Social.localUser.authenticated)
-        {
-            Social.ReportScore(PlayerPrefs.GetInt("GemsAlltime"), "LEADERBOARD_GEMS_ID", (bool success) => {
-                PlayerPrefs.SetInt("GemsLastTimeReported", PlayerPrefs.GetInt("GemsAlltime"));
-            });
-        }
-
-        //CoinLeaderboard
-        if (PlayerPrefs.GetInt("CoinsLastTimeReported") < PlayerPrefs.GetInt("CoinsAlltime") && Social.localUser.authenticated)
-        {
-            Social.ReportScore(PlayerPrefs.GetInt("CoinsAlltime"), "LEADERBOARD_COINS_ID", (bool success) => {
-                PlayerPrefs.SetInt("CoinsLastTimeReported", PlayerPrefs.GetInt("CoinsAlltime"));
-            });
-        }
-
     }
 }

@@ -29,13 +29,14 @@ public class GemCollection : MonoBehaviour {
             PlayerPrefs.SetInt("GemsAlltime", PlayerPrefs.GetInt("GemsAlltime") + 1);
 
 
-            // The local flag is set without waiting for the result, so a failed report is not
-            // retried.
+            // The local flag is set once the report succeeds, so a failed report is retried with
+            // the next gem.
             if(PlayerPrefs.GetInt("FirstGem") == 0)
             {
                 Social.ReportProgress("ACHIEVEMENT_FIRST_GEM_ID", 100, (bool success) => {
+                    if (success)
+                        PlayerPrefs.SetInt("FirstGem", 1);
                 });
-                PlayerPrefs.SetInt("FirstGem", 1);
             }
         }
     }
