@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop page for beards; the shown index, price and ownership flags all live in PlayerPrefs.
@@ -32,11 +30,11 @@ public class ChangeBeard2 : MonoBehaviour
 			BuyBtn.active = true;
 		}
 
-		(CostMessage.GetComponent(typeof(Text)) as Text).text = "Buy this item for " + PlayerPrefs.GetInt("PlayerBeardPrice") + " coins?";
+		CostMessage.GetComponent<Text>().text = "Buy this item for " + PlayerPrefs.GetInt("PlayerBeardPrice") + " coins?";
 		// Replaces the English cost text when the system language is German.
 		if (Application.systemLanguage == SystemLanguage.German)
 		{
-			(CostMessage.GetComponent(typeof(Text)) as Text).text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerBeardPrice") + " Coins kaufen?";
+			CostMessage.GetComponent<Text>().text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerBeardPrice") + " Coins kaufen?";
 		}
 	}
 

@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop page for outfits, stored under "CharacternNum"; that key spelling must match everywhere it
@@ -32,11 +30,11 @@ public class ChangeCharacter : MonoBehaviour
 			BuyBtn.active = true;
 		}
 
-		(CostMessage.GetComponent(typeof(Text)) as Text).text = "Buy this item for " + PlayerPrefs.GetInt("PlayerCharacterPrice") + " coins?";
+		CostMessage.GetComponent<Text>().text = "Buy this item for " + PlayerPrefs.GetInt("PlayerCharacterPrice") + " coins?";
 		// Replaces the English cost text when the system language is German.
 		if (Application.systemLanguage == SystemLanguage.German)
 		{
-			(CostMessage.GetComponent(typeof(Text)) as Text).text = "Möchtest du diesen Agenten für " + PlayerPrefs.GetInt("PlayerCharacterPrice") + " Coins kaufen?";
+			CostMessage.GetComponent<Text>().text = "Möchtest du diesen Agenten für " + PlayerPrefs.GetInt("PlayerCharacterPrice") + " Coins kaufen?";
 		}
 	}
 

@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop page for eyebrows, using "EyebrowsNum" and "PlayerOwnsEyebrows" plus the index.
@@ -31,11 +29,11 @@ public class ChangeEyebrows2 : MonoBehaviour
 			BuyBtn.active = true;
 		}
 
-		(CostMessage.GetComponent(typeof(Text)) as Text).text = "Buy this item for " + PlayerPrefs.GetInt("PlayerEyebrowsPrice") + " coins?";
+		CostMessage.GetComponent<Text>().text = "Buy this item for " + PlayerPrefs.GetInt("PlayerEyebrowsPrice") + " coins?";
 		// Replaces the English cost text when the system language is German.
 		if (Application.systemLanguage == SystemLanguage.German)
 		{
-			(CostMessage.GetComponent(typeof(Text)) as Text).text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerEyebrowsPrice") + "  Coins kaufen?";
+			CostMessage.GetComponent<Text>().text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerEyebrowsPrice") + "  Coins kaufen?";
 		}
 	}
 

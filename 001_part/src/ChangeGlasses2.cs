@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop screen for glasses: shows the selected pair, its coin price, and whether to offer Set or
@@ -37,7 +36,7 @@ public class ChangeGlasses2 : MonoBehaviour
 		SetCharacter();
 		// Ownership is stored per index under "PlayerOwnsGlasses" plus the number, e.g. index 3
 		// reads "PlayerOwnsGlasses3"; a missing key reads as 0, so unowned is the default.
-		if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("PlayerOwnsGlasses", PlayerPrefs.GetInt("GlassesNum"))) == 1)
+		if (PlayerPrefs.GetInt("PlayerOwnsGlasses" + PlayerPrefs.GetInt("GlassesNum")) == 1)
 		{
 			SetBtn.SetActive(true);
 			BuyBtn.SetActive(false);
@@ -47,12 +46,12 @@ public class ChangeGlasses2 : MonoBehaviour
 			SetBtn.SetActive(false);
 			BuyBtn.SetActive(true);
 		}
-		((Text)CostMessage.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Buy this item for ", PlayerPrefs.GetInt("PlayerGlassesPrice")), " coins?");
+		CostMessage.GetComponent<Text>().text = "Buy this item for " + PlayerPrefs.GetInt("PlayerGlassesPrice") + " coins?";
 		// The English text is written first and then overwritten for German, so every other system
 		// language falls back to English.
 		if (Application.systemLanguage == SystemLanguage.German)
         {
-            ((Text)CostMessage.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Möchtest du das für ", PlayerPrefs.GetInt("PlayerGlassesPrice")), "  Coins kaufen?");
+            CostMessage.GetComponent<Text>().text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerGlassesPrice") + "  Coins kaufen?";
         }
 	}
 	
@@ -157,7 +156,7 @@ public class ChangeGlasses2 : MonoBehaviour
 			// The price is copied to a shared key so the error dialog can show it; e.g. price 300
 			// displays "price: 300".
 			PlayerPrefs.SetInt("NoCoinErrorPrice", PlayerPrefs.GetInt("PlayerGlassesPrice"));
-			ErrorCoinsDisplay.text = RuntimeServices.op_Addition("price: ", PlayerPrefs.GetInt("NoCoinErrorPrice"));
+			ErrorCoinsDisplay.text = "price: " + PlayerPrefs.GetInt("NoCoinErrorPrice");
 		}
 	}
 	
@@ -166,7 +165,7 @@ public class ChangeGlasses2 : MonoBehaviour
 		// Deducts the price from the current selection's value set by SetCharacter; no balance
 		// check happens here, only in SetCharacterAction.
 		PlayerPrefs.SetInt("Points", PlayerPrefs.GetInt("Points") - PlayerPrefs.GetInt("PlayerGlassesPrice"));
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("PlayerOwnsGlasses", PlayerPrefs.GetInt("GlassesNum")), 1);
+		PlayerPrefs.SetInt("PlayerOwnsGlasses" + PlayerPrefs.GetInt("GlassesNum"), 1);
 	}
 	
 	public virtual void Main()

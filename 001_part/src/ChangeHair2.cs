@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Hair shop screen, same flow as the glasses shop but with seven styles, indices 0 to 6.
@@ -34,7 +33,7 @@ public class ChangeHair2 : MonoBehaviour
 		SetCharacter();
 		// Per-style ownership key, e.g. HairNum 2 reads "PlayerOwnsHair2"; an absent key counts as
 		// not owned.
-		if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("PlayerOwnsHair", PlayerPrefs.GetInt("HairNum"))) == 1)
+		if (PlayerPrefs.GetInt("PlayerOwnsHair" + PlayerPrefs.GetInt("HairNum")) == 1)
 		{
 			SetBtn.SetActive(true);
 			BuyBtn.SetActive(false);
@@ -44,11 +43,11 @@ public class ChangeHair2 : MonoBehaviour
 			SetBtn.SetActive(false);
 			BuyBtn.SetActive(true);
 		}
-		((Text)CostMessage.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Buy this item for ", PlayerPrefs.GetInt("PlayerHairPrice")), " coins?");
+		CostMessage.GetComponent<Text>().text = "Buy this item for " + PlayerPrefs.GetInt("PlayerHairPrice") + " coins?";
 		// German replaces the English text set just above; all other languages keep English.
 		if (Application.systemLanguage == SystemLanguage.German)
         {
-            ((Text)CostMessage.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Möchtest du das für ", PlayerPrefs.GetInt("PlayerHairPrice")), "  Coins kaufen?");
+            CostMessage.GetComponent<Text>().text = "Möchtest du das für " + PlayerPrefs.GetInt("PlayerHairPrice") + "  Coins kaufen?";
         }
 	}
 	
@@ -137,7 +136,7 @@ public class ChangeHair2 : MonoBehaviour
 			ErrorDialog.SetActive(true);
 			// Stored under the same shared key the glasses shop uses for its error dialog.
 			PlayerPrefs.SetInt("NoCoinErrorPrice", PlayerPrefs.GetInt("PlayerHairPrice"));
-			ErrorCoinsDisplay.text = RuntimeServices.op_Addition("price: ", PlayerPrefs.GetInt("NoCoinErrorPrice"));
+			ErrorCoinsDisplay.text = "price: " + PlayerPrefs.GetInt("NoCoinErrorPrice");
 		}
 	}
 	
@@ -145,7 +144,7 @@ public class ChangeHair2 : MonoBehaviour
 	{
 		// Spends the price of the currently selected style and marks that index owned.
 		PlayerPrefs.SetInt("Points", PlayerPrefs.GetInt("Points") - PlayerPrefs.GetInt("PlayerHairPrice"));
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("PlayerOwnsHair", PlayerPrefs.GetInt("HairNum")), 1);
+		PlayerPrefs.SetInt("PlayerOwnsHair" + PlayerPrefs.GetInt("HairNum"), 1);
 	}
 	
 	public virtual void Main()

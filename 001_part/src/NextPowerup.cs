@@ -32,27 +32,27 @@ public class NextPowerup : MonoBehaviour
 		if (PlayerPrefs.GetInt("PowerupNum") == 0)
 		{
 			Image.sprite = Character1;
-			((Text)textObject.GetComponent(typeof(Text))).text = "protective shield";
+			textObject.GetComponent<Text>().text = "protective shield";
 		}
 		if (PlayerPrefs.GetInt("PowerupNum") == 1)
 		{
 			Image.sprite = Character2;
-			((Text)textObject.GetComponent(typeof(Text))).text = "slowmotion x3";
+			textObject.GetComponent<Text>().text = "slowmotion x3";
 		}
 		if (PlayerPrefs.GetInt("PowerupNum") == 2)
 		{
 			Image.sprite = Character3;
-			((Text)textObject.GetComponent(typeof(Text))).text = "Xtreme force";
+			textObject.GetComponent<Text>().text = "Xtreme force";
 		}
 		if (PlayerPrefs.GetInt("PowerupNum") == 3)
 		{
 			Image.sprite = Character4;
-			((Text)textObject.GetComponent(typeof(Text))).text = "ghost";
+			textObject.GetComponent<Text>().text = "ghost";
 		}
 		if (PlayerPrefs.GetInt("PowerupNum") == 4)
 		{
 			Image.sprite = Character5;
-			((Text)textObject.GetComponent(typeof(Text))).text = "double coins";
+			textObject.GetComponent<Text>().text = "double coins";
 		}
 	}
 	

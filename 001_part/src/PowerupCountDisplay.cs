@@ -22,11 +22,11 @@ public class PowerupCountDisplay : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Text)Count1.GetComponent(typeof(Text))).text = PlayerPrefs.GetInt("ShieldPowerupCount").ToString();
-		((Text)Count2.GetComponent(typeof(Text))).text = PlayerPrefs.GetInt("SlowmoPowerupCount").ToString();
-		((Text)Count3.GetComponent(typeof(Text))).text = PlayerPrefs.GetInt("XtraForcePowerupCount").ToString();
-		((Text)Count4.GetComponent(typeof(Text))).text = PlayerPrefs.GetInt("4PowerupCount").ToString();
-		((Text)Count5.GetComponent(typeof(Text))).text = PlayerPrefs.GetInt("5PowerupCount").ToString();
+		Count1.GetComponent<Text>().text = PlayerPrefs.GetInt("ShieldPowerupCount").ToString();
+		Count2.GetComponent<Text>().text = PlayerPrefs.GetInt("SlowmoPowerupCount").ToString();
+		Count3.GetComponent<Text>().text = PlayerPrefs.GetInt("XtraForcePowerupCount").ToString();
+		Count4.GetComponent<Text>().text = PlayerPrefs.GetInt("4PowerupCount").ToString();
+		Count5.GetComponent<Text>().text = PlayerPrefs.GetInt("5PowerupCount").ToString();
 	}
 	
 	public virtual void Main()

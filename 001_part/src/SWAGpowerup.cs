@@ -50,10 +50,10 @@ public class SWAGpowerup : MonoBehaviour
     /// </summary>
     public IEnumerator ActivatePowerup()
     {
-        ((Rigidbody)this.GetComponent(typeof(Rigidbody))).useGravity = false;
+        this.GetComponent<Rigidbody>().useGravity = false;
         holdPosition = "yes";
         yield return new WaitForSeconds(5);
-        ((Rigidbody)this.GetComponent(typeof(Rigidbody))).useGravity = true;
+        this.GetComponent<Rigidbody>().useGravity = true;
         holdPosition = "no";
     }
 

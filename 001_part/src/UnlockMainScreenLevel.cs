@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Holds no behaviour yet; every method is empty.

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Keeps the body in the z = 0 plane and removes rotation about x and y every frame, so physics

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class forceX : MonoBehaviour
@@ -15,7 +13,7 @@ public class forceX : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		(GetComponent("Rigidbody") as Rigidbody).AddForce(6, 0, 0);
+		GetComponent<Rigidbody>().AddForce(6, 0, 0);
 	}
 
 	public virtual void Update()
@@ -27,7 +25,7 @@ public class forceX : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		(GetComponent("Rigidbody") as Rigidbody).AddForce(0, 200, 0);
+		GetComponent<Rigidbody>().AddForce(0, 200, 0);
 		Debug.Log("jo");
 	}
 

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class forcex2D : MonoBehaviour
@@ -15,7 +13,7 @@ public class forcex2D : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		(GetComponent("Rigidbody2D") as Rigidbody2D).AddForce(new Vector2(4, 0));
+		GetComponent<Rigidbody2D>().AddForce(new Vector2(4, 0));
 	}
 
 	public virtual void Update()

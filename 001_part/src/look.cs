@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class look : MonoBehaviour
@@ -14,8 +12,8 @@ public class look : MonoBehaviour
 	{
 		// Turns toward Target gradually; Damping 0.2 at 60 fps moves about 0.3% of the way each
 		// frame.
-		var rotation = Quaternion.LookRotation(Target.position - (GetComponent("Transform") as Transform).position);
-		(GetComponent("Transform") as Transform).rotation = Quaternion.Slerp((GetComponent("Transform") as Transform).rotation, rotation, Time.deltaTime * Damping);
+		var rotation = Quaternion.LookRotation(Target.position - transform.position);
+		transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * Damping);
 	}
 
 	public virtual void Main()

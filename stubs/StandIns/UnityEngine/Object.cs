@@ -93,8 +93,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) => components.Find(c => !c.destroyed && type.IsInstanceOfType(c));
 
-        public Component GetComponent(string type) => components.Find(c => !c.destroyed && c.GetType().Name == type);
-
         /// <summary>
         /// The first active object of that name.
         /// </summary>
@@ -141,10 +139,6 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
-        public Component GetComponent(string type) => gameObject.GetComponent(type);
 
         public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
     }
