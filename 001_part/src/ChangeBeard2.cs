@@ -94,7 +94,7 @@ public class ChangeBeard2 : MonoBehaviour
 		}
 
 		// Index 7 falls through to the last beard; any other value returns here.
-		if (!(PlayerPrefs.GetInt("BeardNum") == 7))
+		if (PlayerPrefs.GetInt("BeardNum") != 7)
 		{
 			return;
 		}

@@ -86,7 +86,7 @@ public class ChangeCharacter : MonoBehaviour
 		}
 
 		// Index 6 falls through to the last outfit; any other value returns here.
-		if (!(PlayerPrefs.GetInt("CharacternNum") == 6))
+		if (PlayerPrefs.GetInt("CharacternNum") != 6)
 		{
 			return;
 		}

@@ -85,7 +85,7 @@ public class ChangeEyebrows2 : MonoBehaviour
 		}
 
 		// Index 6 falls through to the last eyebrows; any other value returns here.
-		if (!(PlayerPrefs.GetInt("EyebrowsNum") == 6))
+		if (PlayerPrefs.GetInt("EyebrowsNum") != 6)
 		{
 			return;
 		}

@@ -16,12 +16,9 @@ public class CollectGems : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        int num = 0;
         Vector3 position = this.transform.position;
-        float z;
-        position.z = (z = (float)num);
-        Vector3 position2;
-        this.transform.position = (position2 = position);
+        position.z = 0;
+        this.transform.position = position;
     }
 
     public void OnCollisionEnter(Collision collision)
@@ -33,9 +30,7 @@ public class CollectGems : MonoBehaviour
             PlayerPrefs.SetInt("Gems", PlayerPrefs.GetInt("Gems") + 1);
             if (PlayerPrefs.GetInt("SoundOn") == 0)
             {
-                GameObject gameObject = null;
-                gameObject = GameObject.Find("AudioCoins");
-                gameObject.GetComponent<AudioSource>().Play();
+                GameObject.Find("AudioCoins").GetComponent<AudioSource>().Play();
             }
         }
     }

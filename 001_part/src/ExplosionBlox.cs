@@ -27,15 +27,14 @@ public class ExplosionBlox : MonoBehaviour
 
         if (PlayerPrefs.GetInt("SoundOn") == 0)
         {
-            GameObject gameObject = null;
-            gameObject = GameObject.Find("AudioRedBoxExplode");
+            GameObject audioObject = GameObject.Find("AudioRedBoxExplode");
             // The explosion sound plays at most once per instance, while activation repeats on
             // every hit.
             if (this.AlreadyPlayed == 1)
             {
                 return;
             }
-            gameObject.GetComponent<AudioSource>().Play();
+            audioObject.GetComponent<AudioSource>().Play();
             this.AlreadyPlayed = 1;
         }
     }

@@ -105,14 +105,13 @@ public class ItemsCollection : MonoBehaviour
             // In these saved settings "SoundOn" 0 means sound is on; SoundOff stores 1.
             if (PlayerPrefs.GetInt("SoundOn") == 0)
             {
-                GameObject gameObject = null;
-                gameObject = GameObject.Find("AudioKey");
+                GameObject audioObject = GameObject.Find("AudioKey");
                 // AlreadyPlayed keeps the sound to one play per instance.
                 if (this.AlreadyPlayed == 1)
                 {
                     return;
                 }
-                gameObject.GetComponent<AudioSource>().Play();
+                audioObject.GetComponent<AudioSource>().Play();
                 this.AlreadyPlayed = 1;
             }
         }

@@ -17,12 +17,9 @@ public class PointsBlue : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        int num = 0;
         Vector3 position = this.transform.position;
-        float z;
-        position.z = (z = (float)num);
-        Vector3 position2;
-        this.transform.position = (position2 = position);
+        position.z = 0;
+        this.transform.position = position;
     }
 
     public void OnCollisionEnter(Collision collision)
@@ -41,9 +38,7 @@ public class PointsBlue : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("SoundOn") == 0)
             {
-                GameObject gameObject = null;
-                gameObject = GameObject.Find("AudioCoins");
-                gameObject.GetComponent<AudioSource>().Play();
+                GameObject.Find("AudioCoins").GetComponent<AudioSource>().Play();
             }
         }
     }

@@ -20,26 +20,19 @@ public class SWAGpowerup : MonoBehaviour
         // Compares by value, so only the string "yes" holds the object up.
         if (Equals(holdPosition, "yes"))
         {
-            int num;
             Vector3 position;
             // Below 3.9 or above 4.1 the y is snapped to 4.
             if (!(this.transform.position.y >= 3.9f))
             {
-                num = 4;
                 position = this.transform.position;
-                float y;
-                position.y = (y = (float)num);
-                Vector3 position2;
-                this.transform.position = (position2 = position);
+                position.y = 4;
+                this.transform.position = position;
             }
             if (!(this.transform.position.y <= 4.1f))
             {
-                num = 4;
                 position = this.transform.position;
-                float y;
-                position.y = (y = (float)num);
-                Vector3 position2;
-                this.transform.position = (position2 = position);
+                position.y = 4;
+                this.transform.position = position;
             }
         }
     }

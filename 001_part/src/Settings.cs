@@ -93,8 +93,7 @@ public class Settings : MonoBehaviour
     /// </summary>
     public void TurnMusicOnInScene()
     {
-        Camera camera = null;
-        camera = Camera.main;
+        Camera camera = Camera.main;
         if (PlayerPrefs.GetInt("MusicOn") == 1)
         {
             camera.GetComponent<AudioSource>().Play();

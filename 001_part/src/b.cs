@@ -18,12 +18,9 @@ public class b : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        int num = 0;
         Vector3 position = this.transform.position;
-        float z;
-        position.z = (z = (float)num);
-        Vector3 position2;
-        this.transform.position = (position2 = position);
+        position.z = 0;
+        this.transform.position = position;
     }
 
     public void OnCollisionEnter(Collision collision)
@@ -43,10 +40,8 @@ public class b : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("SoundOn") == 0)
             {
-                GameObject gameObject = null;
-                gameObject = GameObject.Find("AudioCoins");
                 // Plays each pickup with no once-only guard, since the coin is destroyed.
-                gameObject.GetComponent<AudioSource>().Play();
+                GameObject.Find("AudioCoins").GetComponent<AudioSource>().Play();
             }
         }
     }

@@ -14,18 +14,15 @@ public class correctLoc : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var VarZ = 0;
 		var newPosition = transform.position;
-		newPosition.z = VarZ;
+		newPosition.z = 0;
 		transform.position = newPosition;
-		var varX = 0;
-		var quattest = transform.rotation;
-		quattest.x = varX;
-		transform.rotation = quattest;
-		var varY = 0;
-		var quattest2 = transform.rotation;
-		quattest2.y = varY;
-		transform.rotation = quattest2;
+		var newRotation = transform.rotation;
+		newRotation.x = 0;
+		transform.rotation = newRotation;
+		newRotation = transform.rotation;
+		newRotation.y = 0;
+		transform.rotation = newRotation;
 	}
 
 	public virtual void OnCollisionEnter(Collision collision)
@@ -41,8 +38,7 @@ public class correctLoc : MonoBehaviour
 			GameOver.SetActive(GameOver);
 			if (PlayerPrefs.GetInt("SoundOn") == 0)
 			{
-				GameObject radioSound = null;
-				radioSound = GameObject.Find("AudioMonster");
+				GameObject radioSound = GameObject.Find("AudioMonster");
 				// AlreadyPlayed stops the sound from restarting on later enemy contacts.
 				if (AlreadyPlayed == 1)
 				{

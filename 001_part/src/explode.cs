@@ -27,14 +27,13 @@ public class explode : MonoBehaviour
         RedDouble.SetActive(RedDouble);
         if (PlayerPrefs.GetInt("SoundOn") == 0)
         {
-            GameObject gameObject = null;
-            gameObject = GameObject.Find("AudioRedBoxGrow");
+            GameObject audioObject = GameObject.Find("AudioRedBoxGrow");
             // Plays the grow sound only on the first hit for this instance.
             if (this.AlreadyPlayed == 1)
             {
                 return;
             }
-            gameObject.GetComponent<AudioSource>().Play();
+            audioObject.GetComponent<AudioSource>().Play();
             this.AlreadyPlayed = 1;
         }
     }

@@ -34,9 +34,7 @@ public class pointsRed : MonoBehaviour
 
             if (PlayerPrefs.GetInt("SoundOn") == 0)
             {
-                GameObject gameObject = null;
-                gameObject = GameObject.Find("AudioCoins");
-                gameObject.GetComponent<AudioSource>().Play();
+                GameObject.Find("AudioCoins").GetComponent<AudioSource>().Play();
             }
         }
     }

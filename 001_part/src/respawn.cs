@@ -24,9 +24,8 @@ public class respawn : MonoBehaviour
 		// Past x = 475 the body is set back to x = 410.
 		if (!(transform.position.x <= 475))
 		{
-			var newX = 410;
 			var newPosition = transform.position;
-			newPosition.x = newX;
+			newPosition.x = 410;
 			transform.position = newPosition;
 		}
 	}
